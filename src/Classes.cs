@@ -137,6 +137,10 @@ namespace ElreRex
     {
     }
 
+    public class Datum
+    {
+    }
+
 
     /// <summary>
     /// Login and session reply; the integer fields from Send through Sync are per-feature rights,

@@ -3,8 +3,6 @@ using System.Data;
 using System.Net.Http;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using static ElreRex.Form_cstm;
-using static ElreRex.Bralalin_DAL;
 using System.Collections.Concurrent;
 
 

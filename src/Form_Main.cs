@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+
+namespace ElreRex
+{
+    /// <summary>
+    /// The main window: one button per screen.
+    /// </summary>
+    public class Form_Main : Form
+    {
+        private Label label_Agent;
+        private FlowLayoutPanel panel_Buttons;
+
+        public Form_Main()
+        {
+            InitializeComponent();
+            this.label_Agent.Text = Program.Agnt_Name + " - " + Program.ID_User + " - " + Program.sysDate;
+        }
+
+        private void InitializeComponent()
+        {
+            this.label_Agent = new Label();
+            this.panel_Buttons = new FlowLayoutPanel();
+            this.SuspendLayout();
+            this.label_Agent.Dock = DockStyle.Top;
+            this.label_Agent.Height = 30;
+            this.panel_Buttons.Dock = DockStyle.Fill;
+            this.ClientSize = new System.Drawing.Size(420, 200);
+            this.Controls.Add(this.panel_Buttons);
+            this.Controls.Add(this.label_Agent);
+            this.RightToLeft = RightToLeft.Yes;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "ElreRex";
+            this.ResumeLayout(false);
+        }
+    }
+}
