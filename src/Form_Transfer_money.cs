@@ -1114,5 +1114,150 @@ namespace ElreRex
         }
         #endregion function
 
+        #region form
+        DataTable dt_view = new DataTable();
+        DataTable dt_Check_Remit_Sync_Mohet_SEND_Trans = new DataTable();
+        DataTable data_Ben = new DataTable();
+        string resultData = "";
+        string Eshaaar = "";
+        string PRMTYPE = "";
+        string Get_Name_h = "";
+        object input;
+        int curr;
+        bool tab;
+        int sys_send, sys_M;
+        byte[] byteImage1, byteImage2;
+        Image Image_Card1, Image_Card2;
+        string USERID, SENDER_ADDRESS, DeliverVia, RemitType, ExtraComm;
+
+        public Form_Transfer_money()
+        {
+            InitializeComponent();
+        }
+
+        private void Form_Transfer_money_Load(object sender, EventArgs e)
+        {
+            foreach (string c in new[] { "PublicNumber", "TheDate", "RemittanceAmount", "RemittanceCurrencyName", "SenderName", "SenderPhone", "ReceiverName", "ReceiverPhone", "TheNumber", "DeliverStatus", "Notes", "SoucrceName", "RegionId", "RegionName", "ExchangerAccountAmount", "ExchangerAccountCurrencyName", "RemittancePurpose", "AgentCommission", "CenterCommission", "CommissionCurrency", "DELIVER_AGENT", "USERID", "ResCode", "ResMsg", "TransKey", "PcName", "WinUser", "ID_TYPE", "IdNumber", "EXP_DATE", "ISSUE_DATE", "NOTE", "feeAmount", "FeeCurr", "GlobalCode", "TheTarget", "Status" })
+            {
+                dt_view.Columns.Add(c);
+            }
+            Srvc.DisplayMember = "Name";
+            Srvc.ValueMember = "Code";
+            Srvc.DataSource = new[] { new { Code = 1, Name = "حوالة داخلية" }, new { Code = 11, Name = "حوالة خارجية (تاريخ الميلاد)" }, new { Code = 12, Name = "حوالة خارجية" } };
+            BEN_ID_TYPE.DisplayMember = "DESC_ARAB";
+            BEN_ID_TYPE.ValueMember = "CODE";
+            BEN_ID_TYPE.DataSource = Program.ListIDS;
+            BEN_NATIONALITY.DisplayMember = "Name";
+            BEN_NATIONALITY.ValueMember = "Code";
+            BEN_NATIONALITY.DataSource = new[] { new { Code = 967, Name = "يمني" } };
+            cmb_curr.DisplayMember = "CurrencyArDesc";
+            cmb_curr.ValueMember = "CurrencyCode";
+            cmb_curr.DataSource = Program.ListCurr;
+            cmb_curr.SelectedIndex = -1;
+            checkBox2.Checked = Properties.Settings.Default.Print_Trans_auot;
+            checkBox_TransTO_Ebda.Checked = Properties.Settings.Default.P_Sync_TransTO_Ebda_;
+            REMIT_DATE_Find.Value = DateTime.Now;
+        }
+
+        void Clear_text()
+        {
+            foreach (TextBox t in new[] { REMIT_DATE, REMIT_SEQ, ORIGINATION_AMOUNT, ORIGINATION_CURRENCY, SENDER_NAME, SENDER_MOBILE, BEN_NAME, BEN_MOBILE, RECEIPT_AMOUNT, RECEIPT_CURR_ID, EXCHANGE_RATE, RECEIPT_EXCH_RATE_CURR, FEE_AMOUNT, DeliverStatus, Status, RegionId, PURPOSE_ID, SoucrceName, SOURCE_AGENT, AgentCommission, CommissionCurrency, CenterCommission, ExchangerAccountAmount, ExchangerAccountCurrencyName, Note_Agent, TheDate, BEN_ID_NUMBER, BEN_ISSUE_PLACE, BEN_ADDRESS, BEN_MOBILE2, PURPOSE_DESCRIPTION })
+            {
+                t.Text = "";
+            }
+            label_ORIGINATION_AMOUNT.Text = "";
+            RECID_ISSUE_DATE.Checked = false;
+            BEN_EXP_DATE.Checked = false;
+            birthDate.Checked = false;
+            pictureBox1.Image = null;
+            pictureBox3.Image = null;
+            byteImage1 = null;
+            byteImage2 = null;
+            Eshaaar = "";
+        }
+
+        private void TRANSACTION_AMOUNT_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                label_ORIGINATION_AMOUNT.Text = Program.CONV_CHAR(ORIGINATION_AMOUNT.Text.Trim(), ORIGINATION_CURRENCY.Text.Trim(), "");
+            }
+            catch { }
+        }
+
+        private void button1_Click(object sender, EventArgs e)// تنظيف الاستعلام
+        {
+            REMIT_CODE.Text = "";
+            checkBox1.Visible = false;
+            Eshaaar = "";
+        }
+
+        private void button_Update_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Clear_text();
+                REMIT_CODE.Text = "";
+                textBox_Search.Text = "";
+            }
+            catch { }
+            try
+            {
+                new System.Threading.Thread(new System.Threading.ThreadStart(set_dataTrans)) { IsBackground = true }.Start();
+            }
+            catch { }
+        }
+
+        // الحوالات التي صرفها الوكيل في اليوم المحدد مع ألوان المزامنة
+        void set_dataTrans()
+        {
+            try
+            {
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    input = new
+                    {
+                        v_invoker = Program.ID_User,
+                        v_UserId = Program.ID_User,
+                        v_Criteria = "0",
+                        v_Agent = Program.AgntCode,
+                        v_FromType = "1",
+                        v_Status = "1",
+                        v_PGCode = "2",
+                        SourceCode = Program.REQUEST_CODE_(),
+                        destAgentId = 0,
+                        v_regID = "1",
+                        v_Date = REMIT_DATE_Find.Value.ToString("dd/MM/yyyy"),
+                        MAC_Address = Program.MAC_Address,
+                        PCNAME = Program.PCNAME
+                    };
+                }));
+                string rtn = new Class2().api_Process("agentRequest", input);
+                DataTable resultS = rtn == "[]" ? new DataTable() : JsonConvert.DeserializeObject<DataTable>(rtn);
+                DataTable sync = new DataAccessLayer().SelectData("select TheNumber, REMIT_CODE from Remit_Sync_Transfer");
+                this.Invoke(new MethodInvoker(() =>
+                {
+                    dt_view.Clear();
+                    dt_view.Merge(resultS);
+                    dt_Check_Remit_Sync_Mohet_SEND_Trans = sync;
+                    dGV.DataSource = dt_view;
+                    label_RemitCount.Text = dt_view.Rows.Count.ToString();
+                    Color_dgv(dt_view);
+                }));
+            }
+            catch { }
+        }
+
+        private void textBox_Search_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                string s = textBox_Search.Text.Trim().Replace("'", "''");
+                dt_view.DefaultView.RowFilter = "PublicNumber Like '%" + s + "%' or TheNumber Like '%" + s + "%' or SenderName Like '%" + s + "%' or ReceiverName Like '%" + s + "%' or RemittanceCurrencyName Like '%" + s + "%'";
+            }
+            catch { }
+        }
+        #endregion form
+
     }
 }
