@@ -1251,10 +1251,9 @@ namespace ElreRex
                 DataTable sync = new DataAccessLayer().SelectData("select TheNumber, REMIT_CODE from Remit_Sync_Transfer");
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    dt_view.Clear();
+                    dt_view = dt_view.Clone();
                     dt_view.Merge(resultS);
                     dt_Check_Remit_Sync_Mohet_SEND_Trans = sync;
-                    dGV.DataSource = null;
                     dGV.DataSource = dt_view;
                     label_RemitCount.Text = dt_view.Rows.Count.ToString();
                     Color_dgv(dt_view);
