@@ -9,6 +9,18 @@ namespace ElreRex.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Mono saves the settings not set in this run as empty values, so each is set to itself first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties)
+            {
+                this[p.Name] = this[p.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool Print_Trans_auot
         {
