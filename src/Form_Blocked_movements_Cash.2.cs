@@ -53,7 +53,7 @@ namespace ElreRex
                         paras[0] = new ReportParameter("fromDate", FromDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[1] = new ReportParameter("toDate", toDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[2] = new ReportParameter("User", Program.ID_User);
-                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd ss:mm:hh"));
+                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss"));
                         paras[4] = new ReportParameter("AgentName", Program.Agnt_Name);
                         paras[5] = new ReportParameter("BranchName", Program.Brcode.ToString());
                         paras[6] = new ReportParameter("ReportTitle", "تقرير حركات الإيداع لمحفظة كاش");
@@ -77,7 +77,7 @@ namespace ElreRex
                         paras[0] = new ReportParameter("fromDate", FromDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[1] = new ReportParameter("toDate", toDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[2] = new ReportParameter("User", Program.ID_User);
-                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd ss:mm:hh"));
+                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss"));
                         paras[4] = new ReportParameter("AgentName", Program.Agnt_Name);
                         paras[5] = new ReportParameter("BranchName", Program.Brcode.ToString());
                         paras[6] = new ReportParameter("ReportTitle", "تقرير حركات السحب من المحفظة");
@@ -118,7 +118,7 @@ namespace ElreRex
                 comboBox4.Text = S_dGV.Rows[e.RowIndex].Cells["CURR_NAME"].FormattedValue.ToString();
                 S_SEQ.Text = S_dGV.Rows[e.RowIndex].Cells["TRANS_SEQ"].FormattedValue.ToString();
 
-                S_Label_Details.Text = S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString() + " " + E_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString();
+                S_Label_Details.Text = S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString() + " " + S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString();
                 // Printing is only enabled here, never disabled, so it stays on from an earlier
                 // row.
                 if (S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString().Trim() != "")

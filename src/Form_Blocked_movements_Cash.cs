@@ -223,9 +223,7 @@ namespace ElreRex
                 parameters[22] = new ReportParameter("Notes",  text_comment.Text.Trim());
                 parameters[23] = new ReportParameter("RemittancePurpose", "");
                 parameters[24] = new ReportParameter("ID_User", Program.ID_User);
-                // The format prints seconds, minutes and then 12-hour hours, so 14:05:09 on 3
-                // March comes out as "03/03/yyyy 09:05:02".
-                parameters[25] = new ReportParameter("P_DateTime", DateTime.Now.ToString("dd/MM/yyyy ss:mm:hh"));
+                parameters[25] = new ReportParameter("P_DateTime", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss"));
                 parameters[26] = new ReportParameter("TEL_NUM", "");
                 parameters[27] = new ReportParameter("FAX_NUM", "");
 
