@@ -9,6 +9,7 @@ namespace ElreRex
     {
         private Label label_Agent;
         private FlowLayoutPanel panel_Buttons;
+        private Button button_Send;
 
         public Form_Main()
         {
@@ -20,10 +21,15 @@ namespace ElreRex
         {
             this.label_Agent = new Label();
             this.panel_Buttons = new FlowLayoutPanel();
+            this.button_Send = new Button();
             this.SuspendLayout();
             this.label_Agent.Dock = DockStyle.Top;
             this.label_Agent.Height = 30;
             this.panel_Buttons.Dock = DockStyle.Fill;
+            this.button_Send.Size = new System.Drawing.Size(120, 40);
+            this.button_Send.Text = "إرسال حوالة";
+            this.button_Send.Click += (s, e) => new Form_Send_Money().Show();
+            this.panel_Buttons.Controls.Add(this.button_Send);
             this.ClientSize = new System.Drawing.Size(420, 200);
             this.Controls.Add(this.panel_Buttons);
             this.Controls.Add(this.label_Agent);

@@ -363,6 +363,12 @@ namespace ElreRex
         private void BEN_MOBILE_Leave(System.Object sender, System.EventArgs e)
         {
             BEN_MOBILE.BackColor = System.Drawing.Color.White;
+            if (BEN_MOBILE.Text.Trim() != string.Empty)
+            {
+                Get_Name_h = BEN_MOBILE.Text.Trim();
+                PRMTYPE = "BEN_MOBILE";
+                Thread_Get_Data_Ben_Sender1();
+            }
 
             if (tab)
             {
@@ -424,6 +430,12 @@ namespace ElreRex
                 else if (sender.Equals(SENDER_MOBILE))
                 {
                     SENDER_MOBILE.BackColor = System.Drawing.Color.White;
+                    if (SENDER_MOBILE.Text.Trim() != string.Empty)
+                    {
+                        Get_Name_h = SENDER_MOBILE.Text.Trim();
+                        PRMTYPE = "SENDER_MOBILE";
+                        Thread_Get_Data_Ben_Sender1();
+                    }
 
                     if (tab)
                     {

@@ -77,7 +77,7 @@ namespace ElreRex
 
                 }));
 
-                resultData = DataClassifierBClient.api_Process("agentRequest", input);
+                resultData = new Class2().api_Process("agentRequest", input);
                 // An empty result comes back as the literal text "[]". In that case nothing on the
                 // screen changes.
                 if (resultData != "[]")
@@ -713,7 +713,7 @@ namespace ElreRex
                     }
                 }));
 
-                string resultData = DataClassifierBClient.api_Process1("getFeeAgent", input);
+                string resultData = new Class2().api_Process("getFeeAgent", input);
 
                 if (resultData != "[]")
                 {
