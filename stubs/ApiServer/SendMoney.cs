@@ -8,7 +8,7 @@ namespace ApiServer
 {
     public partial class Server
     {
-        static readonly Random random = new Random();
+        static readonly Random remitCodes = new Random();
 
         /// <summary>The first fee rule for the currency and region ("0": any) whose band (From, To] holds the amount.</summary>
         JObject FeeRule(double amount, string currency, string region)
@@ -18,7 +18,7 @@ namespace ApiServer
                 && amount > (double)f["From"] && amount <= (double)f["To"]);
         }
 
-        string CurrName(string code)
+        string SendCurrName(string code)
         {
             return (string)Data["ListCurr"].Children<JObject>().FirstOrDefault(c => (string)c["CurrencyCode"] == code)?["CurrencyArDesc"] ?? "";
         }
@@ -30,7 +30,7 @@ namespace ApiServer
         {
             JObject rule = FeeRule((double)v[1], (string)v[5], (string)v[3]);
             if (rule == null) return "[]";
-            return new { FeeAmount = (double)rule["Fee"], FeeCurr = int.Parse((string)v[5]), P_curr_NAME = CurrName((string)v[5]) };
+            return new { FeeAmount = (double)rule["Fee"], FeeCurr = int.Parse((string)v[5]), P_curr_NAME = SendCurrName((string)v[5]) };
         }
 
         /// <summary>
@@ -50,17 +50,17 @@ namespace ApiServer
             string agentName = (string)Data["users"].Children<JObject>().FirstOrDefault(u => (string)u["AgntCode"] == (string)v[1])?["AgentName"] ?? "";
             long number = Remittances.Select(r => long.TryParse((string)r["TheNumber"], out long n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
             string code;
-            do code = random.Next(100000, 999999).ToString() + random.Next(1000, 9999); while (Remittances.Any(r => (string)r["PublicNumber"] == code));
+            do code = remitCodes.Next(100000, 999999).ToString() + remitCodes.Next(1000, 9999); while (Remittances.Any(r => (string)r["PublicNumber"] == code));
             JObject remit = new JObject
             {
-                ["PublicNumber"] = code, ["TheDate"] = Today, ["RemittanceAmount"] = (string)v[3], ["RemittanceCurrencyName"] = CurrName(curr),
+                ["PublicNumber"] = code, ["TheDate"] = Today, ["RemittanceAmount"] = (string)v[3], ["RemittanceCurrencyName"] = SendCurrName(curr),
                 ["SenderName"] = (string)v[8], ["SenderPhone"] = (string)v[10], ["ReceiverName"] = (string)v[11], ["ReceiverPhone"] = (string)v[13],
                 ["TheNumber"] = number.ToString(), ["DeliverStatus"] = "PENDING", ["Notes"] = (string)v[15], ["SoucrceName"] = agentName,
                 ["RegionId"] = region, ["RegionName"] = regionName, ["ExchangerAccountAmount"] = (amount + comm).ToString(CultureInfo.InvariantCulture),
-                ["ExchangerAccountCurrencyName"] = CurrName(curr), ["RemittancePurpose"] = (string)v[14], ["AgentCommission"] = comm.ToString(CultureInfo.InvariantCulture),
-                ["CenterCommission"] = ((double)rule["Fee"]).ToString(CultureInfo.InvariantCulture), ["CommissionCurrency"] = CurrName(curr), ["USERID"] = (string)v[0],
+                ["ExchangerAccountCurrencyName"] = SendCurrName(curr), ["RemittancePurpose"] = (string)v[14], ["AgentCommission"] = comm.ToString(CultureInfo.InvariantCulture),
+                ["CenterCommission"] = ((double)rule["Fee"]).ToString(CultureInfo.InvariantCulture), ["CommissionCurrency"] = SendCurrName(curr), ["USERID"] = (string)v[0],
                 ["ResCode"] = "1", ["ResMsg"] = "", ["TransKey"] = (string)v[2], ["PcName"] = (string)v[20], ["WinUser"] = (string)v[0],
-                ["feeAmount"] = ((double)rule["Fee"]).ToString(CultureInfo.InvariantCulture), ["GlobalCode"] = (string)v[18], ["FeeCurr"] = CurrName(curr),
+                ["feeAmount"] = ((double)rule["Fee"]).ToString(CultureInfo.InvariantCulture), ["GlobalCode"] = (string)v[18], ["FeeCurr"] = SendCurrName(curr),
                 ["Status"] = "1", ["TheTarget"] = regionName, ["NOTE"] = (string)v[16], ["AgentCommission1"] = comm.ToString(CultureInfo.InvariantCulture),
                 ["Agent"] = (string)v[1]
             };
