@@ -9,6 +9,8 @@ namespace ElreRex
     {
         private Label label_Agent;
         private FlowLayoutPanel panel_Buttons;
+        private Button button_Cash;
+        private Button button_Send;
         private Button button_Transfer;
 
         public Form_Main()
@@ -21,11 +23,21 @@ namespace ElreRex
         {
             this.label_Agent = new Label();
             this.panel_Buttons = new FlowLayoutPanel();
+            this.button_Cash = new Button();
+            this.button_Send = new Button();
             this.button_Transfer = new Button();
             this.SuspendLayout();
             this.label_Agent.Dock = DockStyle.Top;
             this.label_Agent.Height = 30;
             this.panel_Buttons.Dock = DockStyle.Fill;
+            this.button_Cash.Size = new System.Drawing.Size(120, 40);
+            this.button_Cash.Text = "محفظة كاش";
+            this.button_Cash.Click += (s, e) => new Form_Blocked_movements_Cash().Show();
+            this.panel_Buttons.Controls.Add(this.button_Cash);
+            this.button_Send.Size = new System.Drawing.Size(120, 40);
+            this.button_Send.Text = "إرسال حوالة";
+            this.button_Send.Click += (s, e) => new Form_Send_Money().Show();
+            this.panel_Buttons.Controls.Add(this.button_Send);
             this.button_Transfer.Size = new System.Drawing.Size(120, 40);
             this.button_Transfer.Text = "صرف حوالة";
             this.button_Transfer.Click += (s, e) => new Form_Transfer_money().Show();

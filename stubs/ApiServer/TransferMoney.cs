@@ -20,7 +20,7 @@ namespace ApiServer
             "CenterCommission=CenterCommission", "DeliveredNote=NOTE"
         };
 
-        static string Text(JObject r, string key) => (string)r[key] ?? "";
+        static string PayOutText(JObject r, string key) => (string)r[key] ?? "";
 
         /// <summary>
         /// getAgentRemit: user, code, service, return type, request code, language, search type,
@@ -28,12 +28,12 @@ namespace ApiServer
         /// </summary>
         object Api_getAgentRemit(JToken[] v)
         {
-            JObject r = Remittances.Children<JObject>().FirstOrDefault(x => Text(x, "PublicNumber") == (string)v[1] && ((string)x["Service"] ?? "1") == (string)v[2]);
+            JObject r = Remittances.Children<JObject>().FirstOrDefault(x => PayOutText(x, "PublicNumber") == (string)v[1] && ((string)x["Service"] ?? "1") == (string)v[2]);
             if (r == null) return new[] { new { ResCode = "0", ResMsg = "لا توجد حوالة بهذا الرقم في هذه الخدمة" } };
-            if (Text(r, "DeliverStatus") != "PENDING") return new[] { new { ResCode = "0", ResMsg = "الحوالة مصروفة مسبقاً" } };
-            JObject row = new JObject(new JProperty("ResCode", r["Notice"] == null ? "1" : "2"), new JProperty("ResMsg", Text(r, "Notice")));
+            if (PayOutText(r, "DeliverStatus") != "PENDING") return new[] { new { ResCode = "0", ResMsg = "الحوالة مصروفة مسبقاً" } };
+            JObject row = new JObject(new JProperty("ResCode", r["Notice"] == null ? "1" : "2"), new JProperty("ResMsg", PayOutText(r, "Notice")));
             foreach (string[] f in PayOutFields.Select(f => f.Split('=')))
-                row[f[0]] = f[1] == "feeAmount" && Text(r, f[1]) == "" ? "0" : Text(r, f[1]);
+                row[f[0]] = f[1] == "feeAmount" && PayOutText(r, f[1]) == "" ? "0" : PayOutText(r, f[1]);
             row["ExchangeRate"] = "1";
             return new[] { row };
         }
@@ -46,16 +46,16 @@ namespace ApiServer
         object PayOut(JToken[] v)
         {
             JObject user = Data["users"].Children<JObject>().FirstOrDefault(u => (string)u["user"] == (string)v[0]);
-            JObject r = Remittances.Children<JObject>().FirstOrDefault(x => Text(x, "PublicNumber") == (string)v[1]);
-            if (user == null || r == null || Text(r, "DeliverStatus") != "PENDING")
+            JObject r = Remittances.Children<JObject>().FirstOrDefault(x => PayOutText(x, "PublicNumber") == (string)v[1]);
+            if (user == null || r == null || PayOutText(r, "DeliverStatus") != "PENDING")
                 return new { result = 0, stMsg = "لا يمكن صرف الحوالة: غير موجودة أو مصروفة مسبقاً", SyncData = new JObject[0] };
             r["DeliverStatus"] = "paid";
             r["PaidAgent"] = (string)user["AgntCode"];
             r["PaidUser"] = (string)v[0];
             r["PaidDate"] = Today;
-            JObject row = new JObject(RemitColumns.Select(c => new JProperty(c, Text(r, c))));
-            row["feeAmount"] = Text(r, "feeAmount") == "" ? 0 : double.Parse(Text(r, "feeAmount"));
-            return new { result = 1, stMsg = "تم صرف الحوالة رقم " + Text(r, "PublicNumber"), SyncData = new[] { row } };
+            JObject row = new JObject(RemitColumns.Select(c => new JProperty(c, PayOutText(r, c))));
+            row["feeAmount"] = PayOutText(r, "feeAmount") == "" ? 0 : double.Parse(PayOutText(r, "feeAmount"));
+            return new { result = 1, stMsg = "تم صرف الحوالة رقم " + PayOutText(r, "PublicNumber"), SyncData = new[] { row } };
         }
 
         /// <summary>IDvalidation: national number, user, MAC, PC -> ValidationResult.</summary>

@@ -182,7 +182,7 @@ namespace ElreRex.Tests
             });
         }
 
-        [Fact(Skip = "DeskBr_GetSendNameORBenAndData and its customers come with the send screen's stand-in (issue 5)")]
+        [Fact]
         public void EarlierBeneficiaryDataByIdNumber()
         {
             Gui.Run(() =>
