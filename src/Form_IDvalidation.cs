@@ -76,7 +76,7 @@ namespace ElreRex
                     return;
                 }
                 label_FullName.Text = r.FullName;
-                txt_BirthDate.Text = r.BirthDate.ToShortDateString();
+                txt_BirthDate.Text = r.BirthDate.ToString("dd/MM/yyyy");
                 txt_IssuePlace.Text = r.IssuePlace;
                 button_OK.Enabled = true;
             }

@@ -209,7 +209,7 @@ namespace ElreRex.Tests
                 d.txt_ID.Text = "01010012345";
                 C<Button>(d, "button_Check").PerformClick();
                 Assert.Equal("محمد عبدالله قاسم الحميري", C<Label>(d, "label_FullName").Text);
-                Assert.Equal(new DateTime(1988, 4, 12).ToShortDateString(), d.txt_BirthDate.Text);
+                Assert.Equal("12/04/1988", d.txt_BirthDate.Text);
                 Assert.Equal("صنعاء", d.txt_IssuePlace.Text);
                 Assert.True(C<Button>(d, "button_OK").Enabled);
                 d.txt_ID.Text = "99999999999";
