@@ -37,7 +37,7 @@ namespace ElreRex
 
         private void Form_Send_Money_Load(object sender, EventArgs e)
         {
-            ORIGINATION_CURRENCY.DataSource = Int_Values(Program.ListCurr, "CurrencyCode");
+            ORIGINATION_CURRENCY.DataSource = Program.Int_Values(Program.ListCurr, "CurrencyCode");
             ORIGINATION_CURRENCY.DisplayMember = "CurrencyArDesc";
             ORIGINATION_CURRENCY.ValueMember = "CurrencyCode";
             ORIGINATION_CURRENCY.SelectedValue = 886;
@@ -45,26 +45,12 @@ namespace ElreRex
             COUNTRY.DisplayMember = "Name";
             COUNTRY.ValueMember = "Code";
             PURPOSE_ID.Items.AddRange(new object[] { "مساعدة عائلية", "تجارة", "علاج", "دراسة" });
-            RegionId.DataSource = Int_Values(Program.RegionsList, "Region_Id");
+            RegionId.DataSource = Program.Int_Values(Program.RegionsList, "Region_Id");
             RegionId.DisplayMember = "Region_Name";
             RegionId.ValueMember = "Region_Id";
             RegionId.SelectedValue = Program.Region;
             REMIT_DATE_Find.Value = DateTime.Now;
             button_Update_Click(sender, e);
-        }
-
-        /// <summary>
-        /// A copy of the list whose value column is int, the type the screen selects by.
-        /// </summary>
-        static DataTable Int_Values(DataTable list, string column)
-        {
-            DataTable t = list.Clone();
-            t.Columns[column].DataType = typeof(int);
-            foreach (DataRow r in list.Rows)
-            {
-                t.Rows.Add(r.ItemArray);
-            }
-            return t;
         }
 
         private void Clear_text()

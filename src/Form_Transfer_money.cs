@@ -1146,31 +1146,17 @@ namespace ElreRex
             Srvc.DataSource = new[] { new { Code = 1, Name = "حوالة داخلية" }, new { Code = 11, Name = "حوالة خارجية (تاريخ الميلاد)" }, new { Code = 12, Name = "حوالة خارجية" } };
             BEN_ID_TYPE.DisplayMember = "DESC_ARAB";
             BEN_ID_TYPE.ValueMember = "CODE";
-            BEN_ID_TYPE.DataSource = Int_Values(Program.ListIDS, "CODE");
+            BEN_ID_TYPE.DataSource = Program.Int_Values(Program.ListIDS, "CODE");
             BEN_NATIONALITY.DisplayMember = "Name";
             BEN_NATIONALITY.ValueMember = "Code";
             BEN_NATIONALITY.DataSource = new[] { new { Code = 967, Name = "يمني" } };
             cmb_curr.DisplayMember = "CurrencyArDesc";
             cmb_curr.ValueMember = "CurrencyCode";
-            cmb_curr.DataSource = Int_Values(Program.ListCurr, "CurrencyCode");
+            cmb_curr.DataSource = Program.Int_Values(Program.ListCurr, "CurrencyCode");
             cmb_curr.SelectedIndex = -1;
             checkBox2.Checked = Properties.Settings.Default.Print_Trans_auot;
             checkBox_TransTO_Ebda.Checked = Properties.Settings.Default.P_Sync_TransTO_Ebda_;
             REMIT_DATE_Find.Value = DateTime.Now;
-        }
-
-        /// <summary>
-        /// A copy of the list whose value column is int, the type the screen selects by.
-        /// </summary>
-        static DataTable Int_Values(DataTable list, string column)
-        {
-            DataTable t = list.Clone();
-            t.Columns[column].DataType = typeof(int);
-            foreach (DataRow r in list.Rows)
-            {
-                t.Rows.Add(r.ItemArray);
-            }
-            return t;
         }
 
         void Clear_text()

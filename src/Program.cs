@@ -93,6 +93,20 @@ namespace ElreRex
         }
 
         /// <summary>
+        /// A copy of a session list whose value column is int, the type the screens select by.
+        /// </summary>
+        public static DataTable Int_Values(DataTable list, string column)
+        {
+            DataTable t = list.Clone();
+            t.Columns[column].DataType = typeof(int);
+            foreach (DataRow r in list.Rows)
+            {
+                t.Rows.Add(r.ItemArray);
+            }
+            return t;
+        }
+
+        /// <summary>
         /// The name of a currency code, from ListCurr.
         /// </summary>
         public static string S_Curr_Name(string code)
