@@ -59,31 +59,39 @@ namespace ElreRex
         {
             try
             {
-                string criteria = textBox_Search.Text.Trim() == "" ? "0" : textBox_Search.Text.Trim();
-                var input = new
-                {
-                    v_invoker = Program.ID_User,
-                    v_UserId = Program.ID_User,
-                    v_Criteria = criteria,
-                    v_Agent = Program.AgntCode,
-                    v_FromType = FromType,
-                    v_Status = "1",
-                    v_PGCode = "2",
-                    SourceCode = Program.REQUEST_CODE_(),
-                    destAgentId = 0,
-                    v_regID = "1",
-                    v_Date = "",
-                    MAC_Address = Program.MAC_Address,
-                    PCNAME = Program.PCNAME
-                };
-                string result = new Class2().api_Process("agentRequest", input);
-                dt = result == "[]" ? new DataTable() : JsonConvert.DeserializeObject<DataTable>(result);
+                dt = Agent_Remits(textBox_Search.Text.Trim() == "" ? "0" : textBox_Search.Text.Trim(), FromType, "");
                 dGV.DataSource = dt;
             }
             catch (Exception ex)
             {
                 CLS_MessagBox.Messag_Data_Resualt(false, ex.Message);
             }
+        }
+
+        /// <summary>
+        /// agentRequest for this agent's remittances of all its users: from-type "0" sent, "1" paid
+        /// out; criteria "0" for all; date dd/MM/yyyy, "" for any day.
+        /// </summary>
+        public static DataTable Agent_Remits(string criteria, string fromType, string date)
+        {
+            var input = new
+            {
+                v_invoker = Program.ID_User,
+                v_UserId = Program.ID_User,
+                v_Criteria = criteria,
+                v_Agent = Program.AgntCode,
+                v_FromType = fromType,
+                v_Status = "1",
+                v_PGCode = "2",
+                SourceCode = Program.REQUEST_CODE_(),
+                destAgentId = 0,
+                v_regID = "1",
+                v_Date = date,
+                MAC_Address = Program.MAC_Address,
+                PCNAME = Program.PCNAME
+            };
+            string result = new Class2().api_Process("agentRequest", input);
+            return result == "[]" ? new DataTable() : JsonConvert.DeserializeObject<DataTable>(result);
         }
     }
 

@@ -1213,27 +1213,9 @@ namespace ElreRex
         {
             try
             {
-                this.Invoke(new MethodInvoker(() =>
-                {
-                    input = new
-                    {
-                        v_invoker = Program.ID_User,
-                        v_UserId = Program.ID_User,
-                        v_Criteria = "0",
-                        v_Agent = Program.AgntCode,
-                        v_FromType = "1",
-                        v_Status = "1",
-                        v_PGCode = "2",
-                        SourceCode = Program.REQUEST_CODE_(),
-                        destAgentId = 0,
-                        v_regID = "1",
-                        v_Date = REMIT_DATE_Find.Value.ToString("dd/MM/yyyy"),
-                        MAC_Address = Program.MAC_Address,
-                        PCNAME = Program.PCNAME
-                    };
-                }));
-                string rtn = new Class2().api_Process("agentRequest", input);
-                DataTable resultS = rtn == "[]" ? new DataTable() : JsonConvert.DeserializeObject<DataTable>(rtn);
+                string date = "";
+                this.Invoke(new MethodInvoker(() => date = REMIT_DATE_Find.Value.ToString("dd/MM/yyyy")));
+                DataTable resultS = Form_NewSearching_custome.Agent_Remits("0", "1", date);
                 DataTable sync = new DataAccessLayer().SelectData("select TheNumber, REMIT_CODE from Remit_Sync_Transfer");
                 this.Invoke(new MethodInvoker(() =>
                 {
