@@ -8,7 +8,6 @@ namespace ApiServer
 {
     public partial class Server
     {
-        readonly Random random = new Random();
 
         /// <summary>
         /// DeskBr_SendCash: agent, user, branch, four receiver names, receiver phone and full name,

@@ -8,8 +8,6 @@ namespace ApiServer
 {
     public partial class Server
     {
-        static readonly Random remitCodes = new Random();
-
         /// <summary>The first fee rule for the currency and region ("0": any) whose band (From, To] holds the amount.</summary>
         JObject FeeRule(double amount, string currency, string region)
         {
@@ -50,7 +48,7 @@ namespace ApiServer
             string agentName = (string)Data["users"].Children<JObject>().FirstOrDefault(u => (string)u["AgntCode"] == (string)v[1])?["AgentName"] ?? "";
             long number = Remittances.Select(r => long.TryParse((string)r["TheNumber"], out long n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
             string code;
-            do code = remitCodes.Next(100000, 999999).ToString() + remitCodes.Next(1000, 9999); while (Remittances.Any(r => (string)r["PublicNumber"] == code));
+            do code = random.Next(100000, 999999).ToString() + random.Next(1000, 9999); while (Remittances.Any(r => (string)r["PublicNumber"] == code));
             JObject remit = new JObject
             {
                 ["PublicNumber"] = code, ["TheDate"] = Today, ["RemittanceAmount"] = (string)v[3], ["RemittanceCurrencyName"] = SendCurrName(curr),

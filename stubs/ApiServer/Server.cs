@@ -19,6 +19,8 @@ namespace ApiServer
     {
         readonly HttpListener listener = new HttpListener();
         readonly object gate = new object();
+        /// <summary>Generates the codes the methods hand out (used under the lock).</summary>
+        readonly Random random = new Random();
         public readonly JObject Data;
         public string Url { get; private set; }
 
