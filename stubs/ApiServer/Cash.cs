@@ -8,7 +8,6 @@ namespace ApiServer
 {
     public partial class Server
     {
-
         /// <summary>
         /// DeskBr_SendCash: agent, user, branch, four receiver names, receiver phone and full name,
         /// four sender names, sender phone and full name, addresses, amount, currency, comment, MAC, PC.
