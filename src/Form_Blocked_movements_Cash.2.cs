@@ -34,7 +34,7 @@ namespace ElreRex
                 Class2 newT2 = new Class2();
                 string message = newT2.api_Process("Get_tamTrans", postdata);
                 // Only the exact text "[]" counts as no rows. Anything else goes to DataTable
-                // deserialization, and a failure there is swallowed by the empty catch.
+                // deserialization, and a failure there is shown to the agent.
                 if (message != "[]")
                 {
                     DataTable dt = JsonConvert.DeserializeObject<DataTable>(message);
@@ -53,7 +53,7 @@ namespace ElreRex
                         paras[0] = new ReportParameter("fromDate", FromDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[1] = new ReportParameter("toDate", toDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[2] = new ReportParameter("User", Program.ID_User);
-                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss"));
+                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
                         paras[4] = new ReportParameter("AgentName", Program.Agnt_Name);
                         paras[5] = new ReportParameter("BranchName", Program.Brcode.ToString());
                         paras[6] = new ReportParameter("ReportTitle", "تقرير حركات الإيداع لمحفظة كاش");
@@ -77,7 +77,7 @@ namespace ElreRex
                         paras[0] = new ReportParameter("fromDate", FromDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[1] = new ReportParameter("toDate", toDate.Value.Date.ToString("yyyy/MM/dd"));
                         paras[2] = new ReportParameter("User", Program.ID_User);
-                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss"));
+                        paras[3] = new ReportParameter("Date_print", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
                         paras[4] = new ReportParameter("AgentName", Program.Agnt_Name);
                         paras[5] = new ReportParameter("BranchName", Program.Brcode.ToString());
                         paras[6] = new ReportParameter("ReportTitle", "تقرير حركات السحب من المحفظة");
@@ -94,8 +94,9 @@ namespace ElreRex
 
 
             }
-            catch {
-
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -118,7 +119,7 @@ namespace ElreRex
                 comboBox4.Text = S_dGV.Rows[e.RowIndex].Cells["CURR_NAME"].FormattedValue.ToString();
                 S_SEQ.Text = S_dGV.Rows[e.RowIndex].Cells["TRANS_SEQ"].FormattedValue.ToString();
 
-                S_Label_Details.Text = S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString() + " " + S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString();
+                S_Label_Details.Text = S_dGV.Rows[e.RowIndex].Cells["CLIENT_ACC"].FormattedValue.ToString() + " " + S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString();
                 // Printing is only enabled here, never disabled, so it stays on from an earlier
                 // row.
                 if (S_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString().Trim() != "")

@@ -126,8 +126,8 @@ namespace ElreRex
             Class2 class2 = new Class2();
             String result = class2.api_Process("DeskBr_SendCash", _parameter);
             // A reply of exactly "[]" means nothing came back and the form stays unchanged with no
-            // message; any other text is parsed as a result object, and a parse failure is
-            // swallowed silently by the catch.
+            // message; any other text is parsed as a result object, and a failed call or parse is
+            // shown to the agent.
             if (result != "[]")
             {
                 try
@@ -157,9 +157,9 @@ namespace ElreRex
                             CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", _reponse_info.ResultCode.ToString());
                         }
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
-            } catch { }
+            } catch (Exception ex) { MessageBox.Show(ex.Message); }
 
         }
         /// <summary>
@@ -223,7 +223,7 @@ namespace ElreRex
                 parameters[22] = new ReportParameter("Notes",  text_comment.Text.Trim());
                 parameters[23] = new ReportParameter("RemittancePurpose", "");
                 parameters[24] = new ReportParameter("ID_User", Program.ID_User);
-                parameters[25] = new ReportParameter("P_DateTime", DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss"));
+                parameters[25] = new ReportParameter("P_DateTime", DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"));
                 parameters[26] = new ReportParameter("TEL_NUM", "");
                 parameters[27] = new ReportParameter("FAX_NUM", "");
 
@@ -257,9 +257,7 @@ namespace ElreRex
             try
             {
                 E_Functhion functh = new E_Functhion();
-                // The key filter is given E_Text_Amount's text and not text_amount's, so the check
-                // runs against that field's contents.
-                e.Handled = functh.E_SendKeys(E_Text_Amount.Text.Trim(), e);
+                e.Handled = functh.E_SendKeys(text_amount.Text.Trim(), e);
             }
             catch { }
         }
@@ -709,7 +707,7 @@ namespace ElreRex
 
                 E_dGV.DataSource = dataTable;
                 // These column names must match the JSON fields the service returns; a missing one
-                // throws, and the catch hides that failure.
+                // throws, and the catch shows that failure.
                 E_dGV.Columns["TRANS_SEQ"].HeaderText = "رقم الحركة";
                 E_dGV.Columns["TRA_DATE"].HeaderText = "تاريخ الحركة";
                 E_dGV.Columns["AMOUNT"].HeaderText = "المبلغ";
@@ -726,7 +724,7 @@ namespace ElreRex
                 E_dGV.Columns["STATUS"].DisplayIndex = 6;
 
             }
-            } catch { }
+            } catch (Exception ex) { MessageBox.Show(ex.Message); }
 
         }
         private void button_openFileCustm_Click(object sender, EventArgs e)
@@ -746,7 +744,7 @@ namespace ElreRex
                 E_Text_Amount.Text = E_dGV.Rows[e.RowIndex].Cells["AMOUNT"].FormattedValue.ToString();
                 comboBox1.Text = E_dGV.Rows[e.RowIndex].Cells["CURR_NAME"].FormattedValue.ToString();
                 this.E_SEQ.Text = E_dGV.Rows[e.RowIndex].Cells["TRANS_SEQ"].FormattedValue.ToString();
-                this.E_Label_Details.Text = E_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString() + " " + E_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString();
+                this.E_Label_Details.Text = E_dGV.Rows[e.RowIndex].Cells["CLIENT_ACC"].FormattedValue.ToString() + " " + E_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString();
 
                 if (E_dGV.Rows[e.RowIndex].Cells["CLIENT_NAME"].FormattedValue.ToString().Trim() != "")
                 {
@@ -814,7 +812,7 @@ namespace ElreRex
                     S_dGV.Columns["CLIENT_NAME"].DisplayIndex = 6;
                     S_dGV.Columns["STATUS"].DisplayIndex = 7;
                 }
-            } catch { }
+            } catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void S_Text_Amount_Leave(object sender, EventArgs e)

@@ -64,9 +64,9 @@ namespace ElreRex.Tests
                 string words = Program_CONV("1500", "دولار أمريكي");
                 Assert.Equal(words, C<TextBox>(f, "text_amount_Woard").Text.Trim());
                 int sent = Sent();
-                string before = DateTime.Now.ToString("dd/MM/yyyy hh:mm");
+                string before = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
                 C<Button>(f, "button_Save").PerformClick();
-                string after = DateTime.Now.ToString("dd/MM/yyyy hh:mm");
+                string after = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
 
                 JObject stored = (JObject)Gui.Data["cashTransfers"].Last;
                 Assert.Equal(sent + 1, Sent());
@@ -110,6 +110,27 @@ namespace ElreRex.Tests
         }
 
         [Fact]
+        public void UnreachableServiceOnSaveAndOnTheReportIsShown()
+        {
+            Gui.Run(() =>
+            {
+                Form_Blocked_movements_Cash f = Open(0);
+                FillSend(f, true);
+                int sent = Sent();
+                Gui.ApiDown(() =>
+                {
+                    C<Button>(f, "button_Save").PerformClick();
+                    Gui.Call(f, "button_Print_Rpt_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(2, Gui.Dialogs.Count(d => d.Trim() != ""));
+                Assert.Equal(sent, Sent());
+                Assert.Equal("", C<TextBox>(f, "REMIT_CODE").Text);
+                Assert.True(C<Button>(f, "button_Save").Enabled);
+                Assert.Empty(Application.OpenForms.OfType<Form_Report_View>());
+            });
+        }
+
+        [Fact]
         public void DayDepositsListTheAgentsRowsAndARowShowsInWords()
         {
             Gui.Run(() =>
@@ -123,7 +144,7 @@ namespace ElreRex.Tests
                 Gui.Call(f, "E_dGV_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
                 Assert.Equal("25000", C<TextBox>(f, "E_Text_Amount").Text);
                 Assert.Equal(Program_CONV("25000", "ريال يمني"), C<TextBox>(f, "E_Text_Amount_Word").Text);
-                Assert.StartsWith("محمد علي أحمد الحكيمي", C<Label>(f, "E_Label_Details").Text);
+                Assert.Equal("7001001 محمد علي أحمد الحكيمي", C<Label>(f, "E_Label_Details").Text);
                 Assert.True(C<Button>(f, "E_button_Print").Enabled);
             });
         }
@@ -142,7 +163,7 @@ namespace ElreRex.Tests
                 Gui.Call(f, "S_dGV_CellClick", grid, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal("6002", C<TextBox>(f, "S_SEQ").Text);
                 Assert.Equal(Program_CONV("40", "دولار أمريكي"), C<TextBox>(f, "S_Text_Amount_Word").Text);
-                Assert.StartsWith("سعاد حسن محمد العبسي", C<Label>(f, "S_Label_Details").Text);
+                Assert.Equal("7001002 سعاد حسن محمد العبسي", C<Label>(f, "S_Label_Details").Text);
                 Assert.True(C<Button>(f, "S_button_Print").Enabled);
             });
         }
@@ -189,12 +210,12 @@ namespace ElreRex.Tests
                 Form_Blocked_movements_Cash f = Open(3);
                 C<DateTimePicker>(f, "FromDate").Value = new DateTime(2026, 3, 1);
                 C<DateTimePicker>(f, "toDate").Value = new DateTime(2026, 3, 2);
-                string before = DateTime.Now.ToString("yyyy/MM/dd hh:mm");
+                string before = DateTime.Now.ToString("yyyy/MM/dd HH:mm");
                 C<Button>(f, "button_Print_Rpt").PerformClick();
                 var report = Viewer();
                 Assert.Equal("ElreRex.Report_TamCash_Mohet_E.rdlc", report.LocalReport.ReportEmbeddedResource);
                 Assert.Equal("2026/03/02", P(report, "toDate"));
-                Assert.Contains(P(report, "Date_print").Substring(0, 16), new[] { before, DateTime.Now.ToString("yyyy/MM/dd hh:mm") });
+                Assert.Contains(P(report, "Date_print").Substring(0, 16), new[] { before, DateTime.Now.ToString("yyyy/MM/dd HH:mm") });
                 Assert.Contains("5001 |", report.Text);
                 Assert.Contains("5002 |", report.Text);
                 Assert.DoesNotContain("5003 |", report.Text);

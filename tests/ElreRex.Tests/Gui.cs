@@ -71,10 +71,23 @@ namespace ElreRex.Tests
             if (server == null)
             {
                 server = ApiServer.Server.Start();
-                object settings = typeof(Form_Login).Assembly.GetType("ElreRex.Properties.Settings").GetProperty("Default").GetValue(null);
-                settings.GetType().GetProperty("ApiUrl").SetValue(settings, server.Url);
+                SetApiUrl(server.Url);
             }
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElreRex.db"));
+        }
+
+        static void SetApiUrl(string url)
+        {
+            object settings = typeof(Form_Login).Assembly.GetType("ElreRex.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.GetType().GetProperty("ApiUrl").SetValue(settings, url);
+        }
+
+        /// <summary>Runs the body while the API can't be reached (a closed local port).</summary>
+        public static void ApiDown(Action body)
+        {
+            SetApiUrl("http://127.0.0.1:1/api");
+            try { body(); }
+            finally { SetApiUrl(server.Url); }
         }
 
         /// <summary>The API stand-in's data.</summary>
