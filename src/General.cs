@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ElreRex
 {
@@ -31,9 +32,8 @@ namespace ElreRex
             string[] DigitsArray = new string[4] { "", "", "", "" };
             string Currency1 = "";
             string Currency2 = "";
-            // Relies on Number.ToString() using '.' as the separator. Under a culture with a ','
-            // separator the fraction stays in this string.
-            string NumberStr = Number.ToString().Split('.')[0];
+            // The invariant culture gives '.' as the separator whatever the current culture.
+            string NumberStr = Number.ToString(CultureInfo.InvariantCulture).Split('.')[0];
             // Left-pads to a multiple of three so each group is exactly three digits, e.g. "12345"
             // becomes "012345", giving groups "345" and "012".
             if ((decimal)(NumberStr.Length / 3) != ((decimal)NumberStr.Length / (decimal)3))
@@ -62,18 +62,18 @@ namespace ElreRex
                     else
                     { TheNumber += DigitsArray[i]; }
                 }
-            // The fraction is named with the units currency plural, not with whichever group label
-            // the loop set last.
+            // The fraction is named with the units currency (the plural for 3 to 10), not with
+            // whichever group label the loop set last.
             Currency1 = Currency;
             Currency2 = Currencys;
             // When there is no '.', NumberStr still holds the padded integer digits, so the ".000"
             // check fails. LettersFromDecimal then receives the integer part and returns null for
             // anything outside 0.01 to 0.99 scaled.
-            if (Number.ToString().IndexOf('.') > 0)
+            if (Number.ToString(CultureInfo.InvariantCulture).IndexOf('.') > 0)
             {
                 // Keeps the fraction with its leading '.' and pads it to three characters, e.g.
                 // ".5" becomes ".50", read back as 0.50.
-                NumberStr = Number.ToString().Substring(Number.ToString().IndexOf('.'), Number.ToString().Length - Number.ToString().IndexOf('.')).PadRight(3, '0');
+                NumberStr = Number.ToString(CultureInfo.InvariantCulture).Substring(Number.ToString(CultureInfo.InvariantCulture).IndexOf('.'), Number.ToString(CultureInfo.InvariantCulture).Length - Number.ToString(CultureInfo.InvariantCulture).IndexOf('.')).PadRight(3, '0');
             }
             // An all-zero fraction such as 12.00 adds no cents text.
             if (NumberStr == ".000")
@@ -81,7 +81,8 @@ namespace ElreRex
 
                 return TheNumber;
             }
-            string Cents = LettersFromDecimal(Convert.ToDecimal(NumberStr.ToString()), Currency2);
+            decimal Fraction = Convert.ToDecimal(NumberStr, CultureInfo.InvariantCulture);
+            string Cents = LettersFromDecimal(Fraction, (Fraction * 100 >= 3 && Fraction * 100 <= 10) ? Currency2 : Currency1);
             if (TheNumber.Length > 0 && Cents != null)
             { TheNumber += " و" + Cents; }
             else
@@ -118,9 +119,9 @@ namespace ElreRex
             {
                 Number1 = LettersFromNumber(First * 100);
             }
-            // For exactly 200 the last letter of the hundreds word is dropped, the construct form
-            // used before a following noun.
-            if (First == 2 && Second == 0)
+            // For exactly 200 before a noun the last letter of the hundreds word is dropped, the
+            // construct form.
+            if (First == 2 && Second == 0 && S1 != null)
             { Number1 = Number1.Remove(Number1.Length - 1) + " "; }
             Number2 = LettersFromNumber(Second);
             TheNumber += Number1;

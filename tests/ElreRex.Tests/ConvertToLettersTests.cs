@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Xunit;
 
 namespace ElreRex.Tests
@@ -16,10 +18,23 @@ namespace ElreRex.Tests
         [InlineData(1000, " ألف")]
         [InlineData(3000, "ثلاثة آلاف")]
         [InlineData(1000005, " مليون وخمسة ريالات")]
-        [InlineData(12.5, "إثنا عشر ريال وخمسون  ريالات")]
+        [InlineData(12.5, "إثنا عشر ريال وخمسون  ريال")]
         public void SpellsUnitsThousandsDualsAndFractions(double amount, string words)
         {
             Assert.Equal(words, General.ConvertToLetters((decimal)amount, "ريال", "ريالات"));
+        }
+
+        [Fact]
+        public void SpellsTheSameUnderACommaDecimalCulture()
+        {
+            string words = General.ConvertToLetters(12.5m, "ريال", "ريالات");
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(words, General.ConvertToLetters(12.5m, "ريال", "ريالات"));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = before; }
         }
 
         [Fact]
