@@ -286,7 +286,7 @@ namespace ElreRex
                 if (resultData != "[]")
                 {
                     Rootobject_Select_RemitToPid root = Newtonsoft.Json.JsonConvert.DeserializeObject<Rootobject_Select_RemitToPid>(resultData);
-                    if (root.result == 0)
+                    if (root.result != 1)
                     {
                         button_Save.Enabled = true;
                         CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", root.stMsg.ToString());
@@ -442,10 +442,17 @@ namespace ElreRex
                         label_RemitCount.Text = Convert.ToString(Convert.ToDouble(label_RemitCount.Text) + 1);
                     }
                 }
+                else
+                {
+                    button_Save.Enabled = true;
+                    CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", "لم يتم صرف الحوالة");
+                }
             }
-            catch
+            catch (Exception ex)
             {
                 dGV.Enabled = true;
+                button_Save.Enabled = true;
+                CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", ex.Message);
             }
         }
 
@@ -556,8 +563,13 @@ namespace ElreRex
                         Transfer.CenterCommission = Convert.ToDouble(root.SyncData[0].CenterCommission);
                         Transfer.PublicNumber = Convert.ToInt64(root.SyncData[0].PublicNumber.ToString());
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(" المزامنة إلى نظام الصراف " + ex.Message);
+                        Transfer = null;
+                    }
                 }));
+                if (Transfer == null) return;
                 bool Deliver = Program.sarf_AutoDelivery;
                 Tran_List.Add(Transfer);
                 IBS.Services.MethodResult r = soap.AddIncomingTransfers(Tran_List.ToArray(), Deliver);

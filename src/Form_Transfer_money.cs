@@ -36,14 +36,14 @@ namespace ElreRex
                     {
                         button_Save.Enabled = true;
                         CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", resultS.stMsg.ToString());
-                        // This return only leaves the delegate, not set_dataInDgv. Execution
-                        // carries on into the code below, which then depends on SyncData being
-                        // empty or null so that the per-field catches absorb the errors.
+                        // This return only leaves the delegate; the check after it ends
+                        // set_dataInDgv, so no row is added and the fields are kept.
                         return;
                     }
 
 
                 }));
+                if (resultS.result != 1) return;
                 //اظهار العمليات ===========
 
                 this.Invoke(new MethodInvoker(delegate

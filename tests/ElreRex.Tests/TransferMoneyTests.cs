@@ -135,6 +135,55 @@ namespace ElreRex.Tests
                 Assert.Equal("لا يمكن صرف الحوالة: غير موجودة أو مصروفة مسبقاً", Gui.Dialogs.Last());
                 Assert.True(C<Button>(f, "button_Save").Enabled);
                 Assert.Null(Row(f, "3001008"));
+                Gui.Call(f, "set_dataInDgv");
+                Assert.Empty(Gui.Get<DataTable>(f, "dt_view").Rows);
+                Assert.Equal("منير عبده سالم", C<TextBox>(f, "BEN_NAME").Text);
+            });
+        }
+
+        // A pending remittance like 3001002 under a code of its own.
+        static void Pending(string code, string date)
+        {
+            JObject r = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")))["remittances"][1];
+            r["PublicNumber"] = code;
+            r["TheDate"] = date;
+            ((JArray)Gui.Data["remittances"]).Add(r);
+        }
+
+        [Fact]
+        public void SaveThatFailsTellsTheUserAndKeepsSave()
+        {
+            Gui.Run(() =>
+            {
+                object settings = typeof(Form_Login).Assembly.GetType("ElreRex.Properties.Settings").GetProperty("Default").GetValue(null);
+                System.Reflection.PropertyInfo url = settings.GetType().GetProperty("ApiUrl");
+                string api = (string)url.GetValue(settings);
+                Pending("3001021", "01/06/2025");
+                Form_Transfer_money f = Open();
+                Find(f, "3001021");
+                Beneficiary(f, "01010012345");
+                url.SetValue(settings, "http://127.0.0.1:1/api");
+                try { Save(f); }
+                finally { url.SetValue(settings, api); }
+                Assert.Equal(2, Gui.Dialogs.Count);
+                Assert.True(C<Button>(f, "button_Save").Enabled);
+            });
+        }
+
+        [Fact]
+        public void PaymentWhoseSyncDataDoesNotConvertIsNotSentToTheTellerSystem()
+        {
+            Gui.Run(() =>
+            {
+                Pending("3001022", "1/6/2025");
+                Form_Transfer_money f = Open();
+                Find(f, "3001022");
+                Beneficiary(f, "01010012345");
+                Save(f);
+                WaitPaid(f, "3001022");
+                Remit("3001022").Remove(); // paid: out of the other tests' day lists
+                Assert.False(IBSoftNetworkProvider.HoldsIncoming(3001022) || IBSoftNetworkProvider.HoldsIncoming(0));
+                Assert.False(Synced("3001022"));
             });
         }
 
