@@ -344,7 +344,7 @@ namespace ElreRex
                                 param[21] = new ReportParameter("BEN_ADDRESS", BEN_ADDRESS.Text.Trim());
                                 param[22] = new ReportParameter("SENDER_ADDRESS", "");
                                 param[23] = new ReportParameter("label_ORIGINATION_AMOUNT", label_ORIGINATION_AMOUNT.Text.Trim());
-                                param[24] = new ReportParameter("P_DateTime", Program.sysDate + " " + DateTime.Now.ToString("hh:mm:ss"));
+                                param[24] = new ReportParameter("P_DateTime", Program.sysDate + " " + DateTime.Now.ToString("HH:mm:ss"));
                                 param[25] = new ReportParameter("P_Srv", Srvc.SelectedValue.ToString());
                                 param[26] = new ReportParameter("Note_Agent", Note_Agent.Text.Trim());
 

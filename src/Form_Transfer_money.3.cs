@@ -23,7 +23,7 @@ namespace ElreRex
                 if (Srvc.Text.Trim() == string.Empty)
                 {
                     CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", "قم بإختيار خدمة الصرف");
-                    REMIT_CODE.Focus(); return;
+                    Srvc.Focus(); return;
                 }
 
 
@@ -52,7 +52,7 @@ namespace ElreRex
             try
             {
                 // AccountId comes from the selected service's value; a non-numeric value throws,
-                // and the outer empty catch ends the search with nothing shown.
+                // and the outer catch shows the error and ends the search.
                 var data = new
                 {
                     UserID = Program.ID_User,
@@ -110,11 +110,11 @@ namespace ElreRex
 
                         try
                         {
-                            // This block runs on every successful lookup and hides checkBox1
-                            // again, including after it was just shown for an accepted notice.
+                            // This block runs on every successful lookup; checkBox1 stays shown
+                            // only for an accepted notice.
                             button_Save.Enabled = true;
                             button_Print.Enabled = false;
-                            checkBox1.Visible = false;
+                            checkBox1.Visible = Eshaaar != "";
                             RECEIPT_AMOUNT.Text = "";
                             EXCHANGE_RATE.Text = "";
                             BEN_EXP_DATE.Text = "";
@@ -261,9 +261,9 @@ namespace ElreRex
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-               
+                CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", ex.Message);
             }
 
 

@@ -896,7 +896,7 @@ namespace ElreRex
                                     dataGridView1.Focus();
                                     try
                                     {
-                                        if (BEN_MOBILE.Text.Trim() == "" && resultS.Rows[0]["BEN_MOBILE"].ToString().Trim() != "")
+                                        if (BEN_MOBILE2.Text.Trim() == "" && resultS.Rows[0]["BEN_MOBILE"].ToString().Trim() != "")
                                         {
                                             BEN_MOBILE2.Text = resultS.Rows[0]["BEN_MOBILE"].ToString();
                                         }
@@ -1304,7 +1304,7 @@ namespace ElreRex
 
         private void button_Val_Click(object sender, System.EventArgs e)
         {
-              Form_IDvalidation d = new Form_IDvalidation();
+              using (Form_IDvalidation d = new Form_IDvalidation())
               if (d.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     try
@@ -1379,8 +1379,8 @@ namespace ElreRex
 
                 if (op.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
                 {
-                    pictureBox1.Image = System.Drawing.Image.FromFile(op.FileName);
-                    Image_Card1 = System.Drawing.Image.FromFile(op.FileName);
+                    pictureBox1.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(op.FileName)));
+                    Image_Card1 = pictureBox1.Image;
                     System.IO.MemoryStream MS = new System.IO.MemoryStream();
                     Image_Card1.Save(MS, System.Drawing.Imaging.ImageFormat.Gif);
                     byteImage1 = new byte[MS.Length];
@@ -1405,8 +1405,8 @@ namespace ElreRex
 
                 if (op.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
                 {
-                    pictureBox3.Image = System.Drawing.Image.FromFile(op.FileName);
-                    Image_Card2 = System.Drawing.Image.FromFile(op.FileName);
+                    pictureBox3.Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(op.FileName)));
+                    Image_Card2 = pictureBox3.Image;
                     System.IO.MemoryStream MS = new System.IO.MemoryStream();
                     Image_Card2.Save(MS, System.Drawing.Imaging.ImageFormat.Gif);
                     byteImage2 = new byte[MS.Length];
@@ -1527,7 +1527,7 @@ namespace ElreRex
                         string vv = " REMIT_CODE='" + dGV.Rows[i].Cells["PublicNumber"].Value.ToString().Trim() + "'";
                         string chaged = "REMIT_CODE ASC";
                         System.Data.DataRow[] result = dt_Check_Remit_Sync_Mohet_SEND_Trans.Select(vv, chaged);
-                        if (result[0]["REMIT_CODE"].ToString().Trim() != string.Empty)
+                        if (result.Length > 0 && result[0]["REMIT_CODE"].ToString().Trim() != string.Empty)
                         {
                             Invoke(new System.Windows.Forms.MethodInvoker(() =>
                             {
@@ -1734,7 +1734,7 @@ namespace ElreRex
                 reportParameter[21] = new Microsoft.Reporting.WinForms.ReportParameter("BEN_ADDRESS", BEN_ADDRESS.Text.Trim());
                 reportParameter[22] = new Microsoft.Reporting.WinForms.ReportParameter("SENDER_ADDRESS", "");
                 reportParameter[23] = new Microsoft.Reporting.WinForms.ReportParameter("label_ORIGINATION_AMOUNT", label_ORIGINATION_AMOUNT.Text.Trim());
-                reportParameter[24] = new Microsoft.Reporting.WinForms.ReportParameter("P_DateTime", Program.sysDate + " " + System.DateTime.Now.ToString("hh:mm:ss"));
+                reportParameter[24] = new Microsoft.Reporting.WinForms.ReportParameter("P_DateTime", Program.sysDate + " " + System.DateTime.Now.ToString("HH:mm:ss"));
                 reportParameter[25] = new Microsoft.Reporting.WinForms.ReportParameter("P_Srv", "1");
                 reportParameter[26] = new Microsoft.Reporting.WinForms.ReportParameter("Note_Agent", Note_Agent.Text.Trim());
                 Microsoft.Reporting.WinForms.ReportDataSource rptDataSource = new Microsoft.Reporting.WinForms.ReportDataSource();
@@ -1768,9 +1768,10 @@ namespace ElreRex
 
 
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                button_Print.Enabled = true;
+                CLS_MessagBox.Messag_Data_Resualt_iformatin("Empty_Filed", ex.Message);
             }
         }
 

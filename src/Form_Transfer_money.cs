@@ -18,12 +18,12 @@ namespace ElreRex
         void set_dataInDgv()//Get_RemitToPid
         {
             // Everything below runs inside one catch-all, so any failure in deserializing, reading
-            // or building the grid ends the method silently with nothing shown and no message.
+            // or building the grid ends the method with the error shown in a message box.
             try
             {
                 // resultData must already hold the JSON response before this runs. If it is null
-                // or not valid JSON, the exception is swallowed by the outer catch and the grid
-                // stays as it was.
+                // or not valid JSON, the outer catch shows the error and the grid stays as it
+                // was.
                 Rootobject_Select_RemitToPid resultS = JsonConvert.DeserializeObject<Rootobject_Select_RemitToPid>(resultData);
                 // Invoke is used because this method can run off the UI thread. Controls are
                 // touched only through these delegates, except for REMIT_SEQ and TheDate further
@@ -814,7 +814,7 @@ namespace ElreRex
 
                 }));
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         #endregion Get_RemitToPid
@@ -826,9 +826,8 @@ namespace ElreRex
         string img_file_name() // اسم الصورة
         {
             // The file name is picked in priority order: ID number first, then the second mobile,
-            // then the first. When all are blank, the name is empty and the paths become
-            // "_Frnt.jpg" and "_Back.jpg" directly under IMAGE_CARD, shared by every beneficiary
-            // who has no identifiers.
+            // then the first. When all are blank, the name is empty and no image is loaded or
+            // saved, so beneficiaries without identifiers share no file.
             string sFileName = "";
             if (BEN_ID_NUMBER.Text.Trim() != "")
             {
@@ -857,11 +856,11 @@ namespace ElreRex
 
             try
             {
-                if (System.IO.File.Exists(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Frnt.jpg"))
+                if (img_file_name() != "" && System.IO.File.Exists(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Frnt.jpg"))
                 {
-                    // Image.FromFile keeps the file locked for as long as the Image is alive. Each
-                    // call loads a new instance without disposing the previous one.
-                    Image_Card1 = System.Drawing.Image.FromFile(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Frnt.jpg");
+                    // The file is read into memory, so it is not kept locked. Each call loads a
+                    // new instance without disposing the previous one.
+                    Image_Card1 = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Frnt.jpg")));
 
 
                     pictureBox1.Image = Image_Card1;
@@ -903,9 +902,9 @@ namespace ElreRex
             {
                 // This mirrors check_ImgFront_file for the back image, using Image_Card2,
                 // pictureBox3 and byteImage2.
-                if (System.IO.File.Exists(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Back.jpg"))
+                if (img_file_name() != "" && System.IO.File.Exists(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Back.jpg"))
                 {
-                    Image_Card2 = System.Drawing.Image.FromFile(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Back.jpg");
+                    Image_Card2 = System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + img_file_name() + "_Back.jpg")));
 
                     pictureBox3.Image = Image_Card2;
                     System.IO.MemoryStream ms = new System.IO.MemoryStream();
@@ -974,7 +973,7 @@ namespace ElreRex
                 {
                     if (System.IO.File.Exists(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + BEN_ID_NUMBER.Text.Trim() + "_Frnt.jpg"))
                     {
-                        pictureBox1.Image = Image.FromFile(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + BEN_ID_NUMBER.Text.Trim() + "_Frnt.jpg");
+                        pictureBox1.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + BEN_ID_NUMBER.Text.Trim() + "_Frnt.jpg")));
 
                         byteImage1 = null;
                         System.IO.MemoryStream ms = new System.IO.MemoryStream();
@@ -989,7 +988,7 @@ namespace ElreRex
                 {
                     if (System.IO.File.Exists(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + BEN_ID_NUMBER.Text.Trim() + "_Back.jpg"))
                     {
-                        pictureBox3.Image = Image.FromFile(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + BEN_ID_NUMBER.Text.Trim() + "_Back.jpg");
+                        pictureBox3.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(System.Environment.CurrentDirectory + @"\IMAGE_CARD\" + BEN_ID_NUMBER.Text.Trim() + "_Back.jpg")));
 
                         byteImage2 = null;
                         System.IO.MemoryStream ms = new System.IO.MemoryStream();
@@ -1009,6 +1008,7 @@ namespace ElreRex
 
             //===============================================================
             string c_sFileName = img_file_name();
+            if (c_sFileName == "") return;
 
             // Both IMAGE_CARD and its IMG_ subfolder are created if they are missing. Each image
             // is written to both places.

@@ -283,7 +283,7 @@ namespace ElreRex.Tests
                 C<Button>(f, "button_Update").PerformClick();
                 Gui.WaitFor(() => Row(f, "3001007") != null);
                 Assert.Equal(Color.YellowGreen, Row(f, "3001002").DefaultCellStyle.BackColor);
-                Assert.Equal(Color.Empty, Row(f, "3001007").DefaultCellStyle.BackColor);
+                Assert.Equal(Color.Orange, Row(f, "3001007").DefaultCellStyle.BackColor);
                 Assert.Equal(C<DataGridView>(f, "dGV").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow).ToString(), C<Label>(f, "label_RemitCount").Text);
                 C<CheckBox>(f, "chk_curr").Checked = true;
                 C<ComboBox>(f, "cmb_curr").SelectedValue = 840;
