@@ -155,16 +155,11 @@ namespace ElreRex.Tests
         {
             Gui.Run(() =>
             {
-                object settings = typeof(Form_Login).Assembly.GetType("ElreRex.Properties.Settings").GetProperty("Default").GetValue(null);
-                System.Reflection.PropertyInfo url = settings.GetType().GetProperty("ApiUrl");
-                string api = (string)url.GetValue(settings);
                 Pending("3001021", "01/06/2025");
                 Form_Transfer_money f = Open();
                 Find(f, "3001021");
                 Beneficiary(f, "01010012345");
-                url.SetValue(settings, "http://127.0.0.1:1/api");
-                try { Save(f); }
-                finally { url.SetValue(settings, api); }
+                Gui.ApiDown(() => Save(f));
                 Assert.Equal(2, Gui.Dialogs.Count);
                 Assert.True(C<Button>(f, "button_Save").Enabled);
             });
