@@ -1090,6 +1090,7 @@ namespace ElreRex
                 // data.
                 ds.Name = "DataSet1";
                 ds.Value = bindingSource1;
+                reportfrm.reportViewer1.LocalReport.DataSources.Add(ds);
 
                 // The array size must equal the count of parameters below, indices 0 to 22. Each
                 // name must be declared in Report_Send.rdlc, or SetParameters throws and the

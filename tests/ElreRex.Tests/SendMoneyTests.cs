@@ -193,6 +193,7 @@ namespace ElreRex.Tests
                 Assert.Equal(code, values["PublicNumber"]);
                 Assert.Equal("مرسل " + code, values["SenderName"]);
                 Assert.Equal("agent1", values["ID_User"]);
+                Assert.Equal("DataSet1", report.reportViewer1.LocalReport.DataSources.Single().Name);
                 Assert.False(C<Button>(form, "button_Print").Enabled);
             });
         }
