@@ -926,17 +926,18 @@ namespace ElreRex
                             }
                             catch
                             {
-
+                                Transfer = null;
                             }
                         }));
                         lstTransfer.Add(Transfer);
 
-                        var Reysult = IBS.AddOutgoingTransfers(lstTransfer.ToArray());
-
                         try
                         {
-                            // A null Result leaves the row uncoloured and adds to neither counter.
-                            if (Reysult.Result != null)
+                            // A row whose cells do not all convert is not sent, and a send that
+                            // throws ends only its own row. Like a null Result, neither colours
+                            // the row or adds to a counter.
+                            var Reysult = Transfer == null ? null : IBS.AddOutgoingTransfers(lstTransfer.ToArray());
+                            if (Reysult != null && Reysult.Result != null)
                             {
                                 // An accepted transfer turns the row green, counts towards
                                 // sys_send and is logged locally. A rejected one turns the row
@@ -945,7 +946,7 @@ namespace ElreRex
                                 {
 
 
-                                    dGV.Rows[n].DefaultCellStyle.BackColor = System.Drawing.Color.YellowGreen;
+                                    this.Invoke(new MethodInvoker(() => dGV.Rows[n].DefaultCellStyle.BackColor = System.Drawing.Color.YellowGreen));
 
                                     DataAccessLayer dc = new DataAccessLayer();
                                     // The counter goes up before the insert, so a failed log
@@ -965,7 +966,7 @@ namespace ElreRex
                                 }
                                 else
                                 {
-                                    dGV.Rows[n].DefaultCellStyle.BackColor = System.Drawing.Color.OrangeRed;
+                                    this.Invoke(new MethodInvoker(() => dGV.Rows[n].DefaultCellStyle.BackColor = System.Drawing.Color.OrangeRed));
                                     sys_M = sys_M + 1;
                                 }
                             }

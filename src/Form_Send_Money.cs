@@ -542,8 +542,7 @@ namespace ElreRex
                         try
                         {
                             // Only the first SyncData row is used, so each call sends exactly one
-                            // transfer. If any conversion below throws, the fields after it keep
-                            // their defaults and the transfer is still added and sent.
+                            // transfer. If any conversion below throws, nothing is sent.
                             Transfer.TheNumber = Convert.ToInt64(resultSS.SyncData.Rows[0]["TheNumber"].ToString());
 
                             Transfer.RemittanceAmount = Convert.ToDouble(resultSS.SyncData.Rows[0]["RemittanceAmount"].ToString());
@@ -598,13 +597,14 @@ namespace ElreRex
                         }
                         catch
                         {
-
+                            Transfer = null;
                         }
 
 
                     }));
 
 
+                    if (Transfer == null) return;
                     transferList.Add(Transfer);
 
 
@@ -624,7 +624,7 @@ namespace ElreRex
                                 {
                                     try
                                     {
-                                        dGV.Rows[dt_view.Rows.Count - 1].DefaultCellStyle.BackColor = Color.YellowGreen;
+                                        this.Invoke(new MethodInvoker(() => dGV.Rows[dt_view.Rows.Count - 1].DefaultCellStyle.BackColor = Color.YellowGreen));
                                     }
                                     catch
                                     {

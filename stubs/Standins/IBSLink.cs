@@ -1,6 +1,6 @@
 // Stand-in for the teller system's web service (IBSLinkService, the IBSoft network provider SOAP client):
 // keeps the transfers it is sent in memory, shared by every instance in the process, and refuses a
-// transfer whose PublicNumber it already holds.
+// transfer whose PublicNumber it already holds. Unreachable makes the next calls throw.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,6 +49,9 @@ namespace IBSLinkService
         static readonly Dictionary<long, Transfers> Outgoing = new Dictionary<long, Transfers>();
         static readonly Dictionary<long, Transfers> Incoming = new Dictionary<long, Transfers>();
 
+        // How many of the next calls throw, as they do when the teller system cannot be reached.
+        public static int Unreachable;
+
         public static bool HoldsOutgoing(long publicNumber)
         {
             lock (Sync) return Outgoing.ContainsKey(publicNumber);
@@ -74,6 +77,14 @@ namespace IBSLinkService
         // (the new ones in the same call are still stored).
         static IBS.Services.MethodResult Add(Dictionary<long, Transfers> store, Transfers[] transfers)
         {
+            lock (Sync)
+            {
+                if (Unreachable > 0)
+                {
+                    Unreachable--;
+                    throw new System.Net.WebException("The teller system cannot be reached.");
+                }
+            }
             var list = (transfers ?? new Transfers[0]).Where(t => t != null).ToList();
             bool allNew = list.Count > 0;
             lock (Sync)

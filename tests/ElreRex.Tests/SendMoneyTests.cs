@@ -163,6 +163,42 @@ namespace ElreRex.Tests
         }
 
         [Fact]
+        public void SyncSendsNoRowThatDoesNotConvertAndGoesOnPastOneThatFails()
+        {
+            Gui.Run(() =>
+            {
+                string bad = Held();
+                Gui.Data["remittances"].Last["RemittanceAmount"] = "مئة";
+                string one = Held(), two = Held();
+                Form_Send_Money form = Open();
+                Gui.WaitFor(() => Row(form, two) != null);
+                C<DataGridView>(form, "dGV").ClearSelection();
+                Row(form, bad).Selected = Row(form, one).Selected = Row(form, two).Selected = true;
+                C<CheckBox>(form, "checkBox_SendTO_Ebda").Checked = true;
+                IBSoftNetworkProvider.Unreachable = 1;
+                C<Button>(form, "button_Sync").PerformClick();
+                Gui.WaitFor(() => Gui.Dialogs.Any(d => d.Contains("مزامنتها")));
+                Assert.Equal(" عدد الحوالات التي تم مزامنتها  1\n عدد الحوالات الموجودة مسبقاً 0", Gui.Dialogs.Last());
+                Assert.Single(new[] { one, two }, c => IBSoftNetworkProvider.HoldsOutgoing(long.Parse(c)));
+            });
+        }
+
+        [Fact]
+        public void SyncAfterSaveSendsNoHalfFilledTransfer()
+        {
+            Gui.Run(() =>
+            {
+                Form_Send_Money form = Open();
+                JObject row = new JObject(ApiServer.Server.RemitColumns.Select(c => new JProperty(c, "1")));
+                row["TheDate"] = DateTime.Now.ToString("yyyy-MM-dd");
+                Gui.Set(form, "resultData", new JObject { ["result"] = 1, ["SyncData"] = new JArray(row) }.ToString());
+                Gui.Call(form, "Send_Sync");
+                // A transfer cut short before its last field has PublicNumber 0.
+                Assert.False(IBSoftNetworkProvider.HoldsOutgoing(0));
+            });
+        }
+
+        [Fact]
         public void SearchTextFiltersTheList()
         {
             Gui.Run(() =>
