@@ -1061,12 +1061,11 @@ namespace ElreRex
         }
         /// <summary>
         /// When the commission is blank and the country value is "967", the fee amount is used as
-        /// the commission. A null SelectedValue throws here. dGV_DoubleClick catches it; other
-        /// callers would not.
+        /// the commission. With no country selected the commission is left as it is.
         /// </summary>
         private void sum_()
         {
-            if (AgentCommission.Text.Trim() == "" && COUNTRY.SelectedValue.ToString() == "967")
+            if (AgentCommission.Text.Trim() == "" && Convert.ToString(COUNTRY.SelectedValue) == "967")
             {
                 AgentCommission.Text = FEE_AMOUNT.Text.Trim();
             }
@@ -1079,7 +1078,7 @@ namespace ElreRex
         {
             try
             {
-                if (AgentCommission.Text.Trim() == "" && COUNTRY.SelectedValue.ToString() == "967")
+                if (AgentCommission.Text.Trim() == "" && Convert.ToString(COUNTRY.SelectedValue) == "967")
                 {
                     AgentCommission.Text = FEE_AMOUNT.Text.Trim();
                 }
@@ -1101,28 +1100,29 @@ namespace ElreRex
 
         /// <summary>
         /// Filters the bound table across all listed columns at once. The search text is put into
-        /// the LIKE patterns as typed.
+        /// the LIKE patterns as typed, its quotes doubled.
         /// </summary>
         private void textBox_Search_TextChanged(object sender, EventArgs e)
         {
             try
             {
-                (dGV.DataSource as DataTable).DefaultView.RowFilter = "PublicNumber Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " TheDate  Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " WinUser  Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " PcName  Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " RemittanceAmount Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " RemittanceCurrencyName Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " SenderName Like '%" + textBox_Search.Text.Trim() + "%'  " + " or " +
-                                                                      " SenderPhone Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " ReceiverName Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " ReceiverPhone Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " SoucrceName Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " RegionName Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " USERID Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " RemittancePurpose Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " DeliverStatus Like '%" + textBox_Search.Text.Trim() + "%' " + " or " +
-                                                                      " TheNumber Like '%" + textBox_Search.Text.Trim() + "%' ";
+                string search = textBox_Search.Text.Trim().Replace("'", "''");
+                (dGV.DataSource as DataTable).DefaultView.RowFilter = "PublicNumber Like '%" + search + "%' " + " or " +
+                                                                      " TheDate  Like '%" + search + "%' " + " or " +
+                                                                      " WinUser  Like '%" + search + "%' " + " or " +
+                                                                      " PcName  Like '%" + search + "%' " + " or " +
+                                                                      " RemittanceAmount Like '%" + search + "%' " + " or " +
+                                                                      " RemittanceCurrencyName Like '%" + search + "%' " + " or " +
+                                                                      " SenderName Like '%" + search + "%'  " + " or " +
+                                                                      " SenderPhone Like '%" + search + "%' " + " or " +
+                                                                      " ReceiverName Like '%" + search + "%' " + " or " +
+                                                                      " ReceiverPhone Like '%" + search + "%' " + " or " +
+                                                                      " SoucrceName Like '%" + search + "%' " + " or " +
+                                                                      " RegionName Like '%" + search + "%' " + " or " +
+                                                                      " USERID Like '%" + search + "%' " + " or " +
+                                                                      " RemittancePurpose Like '%" + search + "%' " + " or " +
+                                                                      " DeliverStatus Like '%" + search + "%' " + " or " +
+                                                                      " TheNumber Like '%" + search + "%' ";
 
                 dGV.Refresh();
                 // When the filter leaves no rows and the search is not empty, the grid is rebound

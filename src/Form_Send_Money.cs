@@ -283,9 +283,9 @@ namespace ElreRex
 
 
 
-                            this.Refresh();
+                            this.Invoke(new MethodInvoker(() => this.Refresh()));
 
-                            dGV.Refresh();
+                            this.Invoke(new MethodInvoker(() => dGV.Refresh()));
 
 
                             // The cutoff is today's midnight minus 60 days. Run on day 100 of a
@@ -323,7 +323,7 @@ namespace ElreRex
                         // Colouring needs both the bound grid and the sync table loaded above.
                         // Rows are matched by position, so dt_view row i must correspond to dGV
                         // row i.
-                        Color_dgv(dt_view);
+                        this.Invoke(new MethodInvoker(() => Color_dgv(dt_view)));
 
                         try
                         {
@@ -702,17 +702,18 @@ namespace ElreRex
                 {
                     try
                     {
-                        // If the amount text is not a number, Convert throws, input stays a bare
-                        // object, and that object is still sent to getFeeAgent.
+                        // If the amount text is not a number, Convert throws and nothing is sent
+                        // to getFeeAgent.
                         input = new { invoker = Program.ID_User, Amount = Convert.ToDouble(ORIGINATION_AMOUNT.Text.Trim()), AgenCode1 = Program.UniqCode, AgenCode2 = RegionId.SelectedValue, StationCode = V_ToAgent, localCurrency = ORIGINATION_CURRENCY.SelectedValue, SoourceCode = REQUEST_CODE_, MAC_Address = Program.MAC_Address, PCNAME = Program.PCNAME };
 
                     }
                     catch
                     {
-
+                        input = null;
                     }
                 }));
 
+                if (input == null) return;
                 string resultData = new Class2().api_Process("getFeeAgent", input);
 
                 if (resultData != "[]")
