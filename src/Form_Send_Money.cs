@@ -283,9 +283,9 @@ namespace ElreRex
 
 
 
-                            this.Refresh();
+                            this.Invoke(new MethodInvoker(() => this.Refresh()));
 
-                            dGV.Refresh();
+                            this.Invoke(new MethodInvoker(() => dGV.Refresh()));
 
 
                             // The cutoff is today's midnight minus 60 days. Run on day 100 of a
@@ -323,7 +323,7 @@ namespace ElreRex
                         // Colouring needs both the bound grid and the sync table loaded above.
                         // Rows are matched by position, so dt_view row i must correspond to dGV
                         // row i.
-                        Color_dgv(dt_view);
+                        this.Invoke(new MethodInvoker(() => Color_dgv(dt_view)));
 
                         try
                         {
@@ -542,8 +542,7 @@ namespace ElreRex
                         try
                         {
                             // Only the first SyncData row is used, so each call sends exactly one
-                            // transfer. If any conversion below throws, the fields after it keep
-                            // their defaults and the transfer is still added and sent.
+                            // transfer. If any conversion below throws, nothing is sent.
                             Transfer.TheNumber = Convert.ToInt64(resultSS.SyncData.Rows[0]["TheNumber"].ToString());
 
                             Transfer.RemittanceAmount = Convert.ToDouble(resultSS.SyncData.Rows[0]["RemittanceAmount"].ToString());
@@ -598,13 +597,14 @@ namespace ElreRex
                         }
                         catch
                         {
-
+                            Transfer = null;
                         }
 
 
                     }));
 
 
+                    if (Transfer == null) return;
                     transferList.Add(Transfer);
 
 
@@ -624,7 +624,7 @@ namespace ElreRex
                                 {
                                     try
                                     {
-                                        dGV.Rows[dt_view.Rows.Count - 1].DefaultCellStyle.BackColor = Color.YellowGreen;
+                                        this.Invoke(new MethodInvoker(() => dGV.Rows[dt_view.Rows.Count - 1].DefaultCellStyle.BackColor = Color.YellowGreen));
                                     }
                                     catch
                                     {
@@ -702,17 +702,18 @@ namespace ElreRex
                 {
                     try
                     {
-                        // If the amount text is not a number, Convert throws, input stays a bare
-                        // object, and that object is still sent to getFeeAgent.
+                        // If the amount text is not a number, Convert throws and nothing is sent
+                        // to getFeeAgent.
                         input = new { invoker = Program.ID_User, Amount = Convert.ToDouble(ORIGINATION_AMOUNT.Text.Trim()), AgenCode1 = Program.UniqCode, AgenCode2 = RegionId.SelectedValue, StationCode = V_ToAgent, localCurrency = ORIGINATION_CURRENCY.SelectedValue, SoourceCode = REQUEST_CODE_, MAC_Address = Program.MAC_Address, PCNAME = Program.PCNAME };
 
                     }
                     catch
                     {
-
+                        input = null;
                     }
                 }));
 
+                if (input == null) return;
                 string resultData = new Class2().api_Process("getFeeAgent", input);
 
                 if (resultData != "[]")
@@ -1090,6 +1091,7 @@ namespace ElreRex
                 // data.
                 ds.Name = "DataSet1";
                 ds.Value = bindingSource1;
+                reportfrm.reportViewer1.LocalReport.DataSources.Add(ds);
 
                 // The array size must equal the count of parameters below, indices 0 to 22. Each
                 // name must be declared in Report_Send.rdlc, or SetParameters throws and the
