@@ -1121,7 +1121,7 @@ namespace ElreRex
                 reportParameter[21] = new Microsoft.Reporting.WinForms.ReportParameter("ID_User", Program.ID_User);
                 // hh is 12-hour with no AM/PM mark, so 15:15:09 prints as " 03:15:09" after
                 // sysDate.
-                reportParameter[22] = new Microsoft.Reporting.WinForms.ReportParameter("P_DateTime", Program.sysDate + DateTime.Now.ToString(" hh:mm:ss"));
+                reportParameter[22] = new Microsoft.Reporting.WinForms.ReportParameter("P_DateTime", Program.sysDate + DateTime.Now.ToString(" HH:mm:ss"));
                 reportfrm.reportViewer1.LocalReport.ReportEmbeddedResource = "ElreRex.Report_Send.rdlc";
 
                 reportfrm.reportViewer1.LocalReport.SetParameters(reportParameter);
