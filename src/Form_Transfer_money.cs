@@ -26,8 +26,7 @@ namespace ElreRex
                 // was.
                 Rootobject_Select_RemitToPid resultS = JsonConvert.DeserializeObject<Rootobject_Select_RemitToPid>(resultData);
                 // Invoke is used because this method can run off the UI thread. Controls are
-                // touched only through these delegates, except for REMIT_SEQ and TheDate further
-                // down.
+                // touched only through these delegates.
                 this.Invoke(new MethodInvoker(delegate
                 {
                     // Any result other than 1 counts as a failed lookup. The server's stMsg is
@@ -58,18 +57,16 @@ namespace ElreRex
                 {
                     // Only the first element of SyncData is ever read. Any further remittances in
                     // the response are ignored throughout this method.
-                    REMIT_SEQ.Text = resultS.SyncData[0].TheNumber.ToString();
+                    this.Invoke(new MethodInvoker(() => REMIT_SEQ.Text = resultS.SyncData[0].TheNumber.ToString()));
                 }
                 catch
                 {
 
                 }
 
-                // These two text boxes are written from the calling thread, not through Invoke.
-                // That is only safe when set_dataInDgv is already running on the UI thread.
                 try
                 {
-                    TheDate.Text = resultS.SyncData[0].TheDate.ToString();
+                    this.Invoke(new MethodInvoker(() => TheDate.Text = resultS.SyncData[0].TheDate.ToString()));
                 }
                 catch
                 {

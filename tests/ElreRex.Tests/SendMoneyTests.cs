@@ -61,7 +61,7 @@ namespace ElreRex.Tests
                 C<TextBox>(form, "ORIGINATION_AMOUNT").Text = "50000";
                 C<ComboBox>(form, "RegionId").SelectedValue = 2;
                 Gui.Call(form, "ORIGINATION_AMOUNT_Leave", form, EventArgs.Empty);
-                Gui.WaitFor(() => C<TextBox>(form, "FEE_AMOUNT").Text == "700");
+                Gui.WaitFor(() => C<TextBox>(form, "FEE_AMOUNT").Text == "700" && C<TextBox>(form, "FEE_CUR_CODE").Text != "");
                 Gui.Call(form, "ORIGINATION_CURRENCY_Leave", form, EventArgs.Empty);
                 Assert.Equal("ريال يمني", C<TextBox>(form, "FEE_CUR_CODE").Text);
                 Assert.Equal("50700", C<TextBox>(form, "Total_AMOUNT").Text);
